@@ -1448,6 +1448,8 @@ namespace Wizard1
             this.StartPosition = System.Windows.Forms.FormStartPosition.CenterScreen;
             this.TitleBarText = "RendaTor User Profile Wizard Deployment Kit";
             this.Load += new System.EventHandler(this.Form2_Load_1);
+            this.DragDrop += new System.Windows.Forms.DragEventHandler(this.Form2_DragDrop_1);
+            this.DragEnter += new System.Windows.Forms.DragEventHandler(this.Form2_DragEnter);
             ((System.ComponentModel.ISupportInitialize)(this.Wizard)).EndInit();
             this.wizardWelcomePage1.ResumeLayout(false);
             this.wizardWelcomePage1.PerformLayout();
@@ -3852,7 +3854,7 @@ namespace Wizard1
 		{
 			if(this.LocalAdmin.Text.Equals("") == true )
 			{
-				e.Page.Wizard.SelectedIndex=10;
+				e.Page.Wizard.SelectedIndex=11;
 			}
 		}
 	}
@@ -3988,7 +3990,6 @@ namespace Wizard1
 			int nextCharIdx;
 			int nextGroupIdx;
 			int lastCharIdx;
-			int i;
 			char tempChar;
 			// Allocate appropriate memory for the password.
 			if (minLength < maxLength)
@@ -4006,7 +4007,7 @@ namespace Wizard1
 			lastLeftGroupsOrderIdx = leftGroupsOrder.Length - 1;
 
 			// Generate password characters one at a time.
-			for (i=0; i<password.Length; i++)
+			for (int i=0; i<password.Length; i++)
 			{
 				// If only one character group remained unprocessed, process it;
 				// otherwise, pick a random character group from the unprocessed
