@@ -91,6 +91,14 @@ namespace ActiproSoftware.Wizard
 			hevent.Handled = true;
 			OnHelpButtonClick(EventArgs.Empty);
 		}
+
+		protected override bool ProcessCmdKey(ref Message msg, Keys keyData)
+		{
+			if (keyData != Keys.F1)
+				return base.ProcessCmdKey(ref msg, keyData);
+			OnHelpRequested(new HelpEventArgs(MousePosition));
+			return true;
+		}
 	}
 
 	public class WizardPageCollection : Collection<WizardPage>

@@ -266,7 +266,8 @@ namespace Wizard1.Tests
 			Driver.Run(delegate (Driver d)
 			{
 				d.Next();
-				typeof(Control).GetMethod("OnHelpRequested", BindingFlags.NonPublic | BindingFlags.Instance).Invoke(d.Form, new object[] { new HelpEventArgs(new System.Drawing.Point()) });
+				// F1
+				typeof(Form).GetMethod("ProcessCmdKey", BindingFlags.NonPublic | BindingFlags.Instance).Invoke(d.Form, new object[] { new Message(), Keys.F1 });
 				MethodInfo click = typeof(Control).GetMethod("OnClick", BindingFlags.NonPublic | BindingFlags.Instance);
 				click.Invoke(d.Get<Control>("RendaTorLogo"), new object[] { EventArgs.Empty });
 				d.Type("ConfigPath", folder + "\\Profwiz.config");
