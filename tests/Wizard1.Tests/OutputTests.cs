@@ -93,7 +93,7 @@ namespace Wizard1.Tests
 				d.Check("CreateScript", false);
 				Kit.NextTo(d, "wizardPage6");
 				Assert.False(d.Get<TextBox>("Script").Visible);
-				Assert.Equal("Migration Options", d.Get<Control>("wizardPage6").GetType().GetProperty("PageCaption").GetValue(d.Get<Control>("wizardPage6")));
+				Assert.Equal("Migration Options", d.Get<ActiproSoftware.Wizard.WizardPage>("wizardPage6").PageCaption);
 				d.Next();
 				Assert.Equal("Your config file has been created.", d.Get<Label>("label5").Text);
 				Assert.False(d.Get<Button>("buttonCreateExe").Visible);

@@ -51,6 +51,8 @@ namespace Wizard1.Tests
 				d.Check("ExistingDomainradioButtonYes", true);
 				d.Next();
 				Assert.Equal("wizardPage11", d.Page);
+				Assert.StartsWith("User Profile Wizard can add the SID", d.Get<Label>("labelSIDHistoryInfo").Text);
+				Assert.NotNull(d.Get<ActiproSoftware.Wizard.WizardPage>("wizardPage11").InteriorPageHeaderImage);
 				d.Next();
 				d.Next();
 				Assert.Equal("wizardPage10", d.Page);
