@@ -200,7 +200,8 @@ namespace ActiproSoftware.Wizard
 			get { return selectedIndex >= 0 && selectedIndex < Pages.Count ? Pages[selectedIndex] : null; }
 		}
 
-		// Setting the index shows that page; Next and Back move on from the index as it stands after their handlers.
+		// Setting the index shows that page; Next and Back move on from the index as it stands after their handlers
+		// (for Back, the form's handler first, then that of the page on which Back was pressed).
 		public int SelectedIndex
 		{
 			get { return selectedIndex; }
@@ -245,9 +246,9 @@ namespace ActiproSoftware.Wizard
 		private void GoBack()
 		{
 			WizardPageCancelEventArgs e = new WizardPageCancelEventArgs(SelectedPage);
-			SelectedPage.OnBackButtonClick(e);
+			Form.RaiseBack(e);
 			if (!e.Cancel)
-				Form.RaiseBack(e);
+				e.Page.OnBackButtonClick(e);
 			if (!e.Cancel)
 				MoveTo(selectedIndex - 1);
 		}

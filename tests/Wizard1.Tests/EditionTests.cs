@@ -39,7 +39,7 @@ namespace Wizard1.Tests
 					d.Type("ConfigPath", AppDomain.CurrentDomain.GetData("folder") + "\\Profwiz.config");
 					d.Type("DomainName", "rendator.example");
 					d.Type("DomainPassword", "Secret1");
-					d.Type("ExistingDomain", "OLDDOM");
+					d.Check("ExistingDomainradioButtonNo", true);
 					d.Answer("import license information", "No");
 					d.Answer("Are you ready to continue?", "Yes");
 					Assert.Equal(8, d.Form.Wizard.Pages.Count);
