@@ -1744,7 +1744,7 @@ namespace Wizard1
                         if (this.Script.Text.Equals("") == true)
                         {
                             MessageBox.Show("You must enter a script file name!", sAppTitle, MessageBoxButtons.OK, MessageBoxIcon.Exclamation);
-                            this.AccountLookupFile.Focus();
+                            this.Script.Focus();
                             e.Cancel = true;
                             break;
                         }
@@ -2136,7 +2136,7 @@ namespace Wizard1
 		private void Form2_Load_1(object sender, System.EventArgs e)
 		{
 			//Format buttons for New Windows XP
-			if(Environment.OSVersion.Version.Major > 4 && Environment.OSVersion.Version.Minor > 0 && System.IO.File.Exists(Application.ExecutablePath + ".manifest") == true)
+			if(Environment.OSVersion.Version >= new Version(5, 1) && System.IO.File.Exists(Application.ExecutablePath + ".manifest") == true)
 			{
 				//XP or beyond
 				Wizard.ButtonFlatStyle = System.Windows.Forms.FlatStyle.System;
@@ -3326,120 +3326,128 @@ namespace Wizard1
 			string sUserLookup = m_OutputConfigData.UserLookupFile;
 			string sMachineLookup = m_OutputConfigData.MachineLookupFile;
 
-			if ( uEmbed != 0)
+			try
 			{
-				sOutputConfigPath = ConfigPath.Text+".embed";
-				if (DeployIncludeScript == (DeployIncludeScript & uEmbed))
-					sRunas = System.IO.Path.GetFileName(this.m_OutputConfigData.RunAs);
-				if (DeployIncludeUserLookup == (DeployIncludeUserLookup & uEmbed))
-					sUserLookup = "Users.csv";
-				if (DeployIncludeComputerLookup == (DeployIncludeComputerLookup & uEmbed)) 
-					sMachineLookup = "Computers.csv";
-			}
-			else if (System.IO.File.Exists(ConfigPath.Text) == true)
-			{
-				string sMoveConfigPath = "";
-				int nIndex = 1;
-				string sPath = System.IO.Path.GetDirectoryName(ConfigPath.Text);
-				string sName = System.IO.Path.GetFileNameWithoutExtension(ConfigPath.Text);
-				if (sPath != "")
+				if ( uEmbed != 0)
 				{
-					sPath = sPath + "\\";
+					sOutputConfigPath = ConfigPath.Text+".embed";
+					if (DeployIncludeScript == (DeployIncludeScript & uEmbed))
+						sRunas = System.IO.Path.GetFileName(this.m_OutputConfigData.RunAs);
+					if (DeployIncludeUserLookup == (DeployIncludeUserLookup & uEmbed))
+						sUserLookup = "Users.csv";
+					if (DeployIncludeComputerLookup == (DeployIncludeComputerLookup & uEmbed)) 
+						sMachineLookup = "Computers.csv";
 				}
-				do 
+				else if (System.IO.File.Exists(ConfigPath.Text) == true)
 				{
-					sMoveConfigPath = sPath + sName + " (" + nIndex.ToString() + ").config";
-					nIndex = nIndex + 1;
-				} while (System.IO.File.Exists(sMoveConfigPath));
+					string sMoveConfigPath = "";
+					int nIndex = 1;
+					string sPath = System.IO.Path.GetDirectoryName(ConfigPath.Text);
+					string sName = System.IO.Path.GetFileNameWithoutExtension(ConfigPath.Text);
+					if (sPath != "")
+					{
+						sPath = sPath + "\\";
+					}
+					do 
+					{
+						sMoveConfigPath = sPath + sName + " (" + nIndex.ToString() + ").config";
+						nIndex = nIndex + 1;
+					} while (System.IO.File.Exists(sMoveConfigPath));
 					
-				System.IO.File.Move(ConfigPath.Text, sMoveConfigPath);
-			}
+					System.IO.File.Move(ConfigPath.Text, sMoveConfigPath);
+				}
 
-			bool bSuccess = false;
-			System.IO.StreamWriter writer = new System.IO.StreamWriter(sOutputConfigPath);
+				bool bSuccess = false;
+				System.IO.StreamWriter writer = new System.IO.StreamWriter(sOutputConfigPath);
 			
-			string sContents = "<?xml version=\"1.0\" encoding=\"UTF-8\" standalone=\"yes\"?>\r\n"
-				+"<RendaTorUserProfileWizard xmlns=\"http://www.RendaTor.com/schemas\">\r\n"
-				+"  <Parameters>\r\n"
-				+"    <!-- RendaTor User Profile Wizard run options -->\r\n"
-				+"    <!-- Note: options set here are overridden by parameters passed on the command line -->\r\n"
-				+"    <Domain>" + this.m_OutputConfigData.Domain + "</Domain>\r\n"
-				+"    <AdsPath>" + this.m_OutputConfigData.AdsPath + "</AdsPath>\r\n"
-				+"    <ForceJoin>" + this.m_OutputConfigData.ForceJoin + "</ForceJoin>\r\n"
-				+"    <NoJoin>" + this.m_OutputConfigData.NoJoin + "</NoJoin>\r\n"
-				+"    <NoDefault>" + this.m_OutputConfigData.NoDefault + "</NoDefault>\r\n"
-				+"    <Delete>" + this.m_OutputConfigData.Delete + "</Delete>\r\n"
-				+"    <Disable>" + this.m_OutputConfigData.Disable + "</Disable>\r\n"
-				+CR
-				+"    <!-- Credentials -->\r\n"
-				+"    <DomainAdmin>" + this.m_OutputConfigData.DomainAdmin + "</DomainAdmin>\r\n"
-				+"    <DomainPwd>" + this.m_OutputConfigData.DomainPwd + "</DomainPwd>\r\n"
-				+"    <LocalAdmin>" + this.m_OutputConfigData.LocalAdmin + "</LocalAdmin>\r\n"
-				+"    <LocalPwd>" + this.m_OutputConfigData.LocalPwd + "</LocalPwd>\r\n"
-				+"    <SetsIDHistory>" + this.m_OutputConfigData.SetsIDHistory + "</SetsIDHistory>\r\n"
-				+"    <OldDomainAdmin>" + this.m_OutputConfigData.OldDomainAdmin + "</OldDomainAdmin>\r\n"
-				+"    <OldDomainPwd>" + this.m_OutputConfigData.OldDomainPwd + "</OldDomainPwd>\r\n"
-				+"    <Key>" + this.m_OutputConfigData.Key + "</Key>\r\n"
-				+CR
-				+"    <!-- Corporate Edition Settings -->\r\n"
-				+"    <Silent>" + this.m_OutputConfigData.Silent + "</Silent>\r\n"
-				+"    <NoMigrate>" + this.m_OutputConfigData.NoMigrate + "</NoMigrate>\r\n"
-				+"    <NoReboot>" + this.m_OutputConfigData.NoReboot + "</NoReboot>\r\n"
-				+"    <RemoveAdmins>" + this.m_OutputConfigData.RemoveAdmins + "</RemoveAdmins>\r\n"
-				+"    <MachineLookupFile>" + sMachineLookup + "</MachineLookupFile>\r\n"
-				+"    <Log>" + this.m_OutputConfigData.Log + "</Log>\r\n"
-				+CR
-				+"    <!-- Script Settings -->\r\n"
-				+"    <RunAs>" + sRunas + "</RunAs>\r\n"
-				+"    <Hash>" + this.m_OutputConfigData.Hash + "</Hash>\r\n"
-				+"    <RunScriptPerUser>" + this.m_OutputConfigData.RunScriptPerUser + "</RunScriptPerUser>\r\n"
-				+CR
-				+"    <!-- Settings for migrating all profiles -->\r\n"
-				+"    <All>" + this.m_OutputConfigData.All + "</All>\r\n"
-				+"    <OldDomain>" + this.m_OutputConfigData.OldDomain + "</OldDomain>\r\n"
-				+"    <UserLookupFile>" + sUserLookup + "</UserLookupFile>\r\n"
-				+"    <Exclude>" + this.m_OutputConfigData.Exclude + "</Exclude>\r\n"
-				+CR
-				+"    <!-- Advanced Settings -->\r\n"
-				+"    <Persist>" + this.m_OutputConfigData.Persist + "</Persist>\r\n"
-				+"    <NoGUI>" + this.m_OutputConfigData.NoGUI + "</NoGUI>\r\n"
-				+"    <SkipOnExistingProfile>" + this.m_OutputConfigData.SkipOnExistingProfile + "</SkipOnExistingProfile>\r\n"
-				+"    <SkipOnDisabledAccount>" + this.m_OutputConfigData.SkipOnDisabledAccount+ "</SkipOnDisabledAccount>\r\n"
-				+"    <FailOnMachineNameNotFound>" + this.m_OutputConfigData.FailOnMachineNameNotFound + "</FailOnMachineNameNotFound>\r\n"
-				+"    <ShareProfile>" + this.m_OutputConfigData.ShareProfile + "</ShareProfile>\r\n"
-				+"    <RenameProfileFolder>" + this.m_OutputConfigData.RenameProfileFolder + "</RenameProfileFolder>\r\n"
-				+"    <ProtocolPriority>" + this.m_OutputConfigData.ProtocolPriority + "</ProtocolPriority>\r\n"
-				+"    <DC>" + this.m_OutputConfigData.DC + "</DC>\r\n"
-				+"    <CopyProfile>" + this.m_OutputConfigData.CopyProfile + "</CopyProfile>\r\n"
-				+"    <DeepScan>" + this.m_OutputConfigData.DeepScan + "</DeepScan>\r\n"
-				+CR
-				+"    <!-- Outlook Settings -->\r\n"
-				+"    <MigrateExchServer>" + this.m_OutputConfigData.MigrateExchServer + "</MigrateExchServer>\r\n"
-				+"    <MigrateExchCachedMode>" + this.m_OutputConfigData.MigrateExchCachedMode + "</MigrateExchCachedMode>\r\n"
-				+"    <MigrateExchModify>" + this.m_OutputConfigData.MigrateExchModify + "</MigrateExchModify>\r\n"
-				+"    <MigrateExchPromptForProfile>" + this.m_OutputConfigData.MigrateExchPromptForProfile + "</MigrateExchPromptForProfile>\r\n"
-				+CR
-				+"    <!-- VPN Settings -->\r\n"
-				+"    <VPN>" + this.m_OutputConfigData.VPN + "</VPN>\r\n"
-				+"    <DefaultUserPwd>" + this.m_OutputConfigData.DefaultUserPwd + "</DefaultUserPwd>\r\n"
-				+"  </Parameters>\r\n"
-				+CR;
+				string sContents = "<?xml version=\"1.0\" encoding=\"UTF-8\" standalone=\"yes\"?>\r\n"
+					+"<RendaTorUserProfileWizard xmlns=\"http://www.RendaTor.com/schemas\">\r\n"
+					+"  <Parameters>\r\n"
+					+"    <!-- RendaTor User Profile Wizard run options -->\r\n"
+					+"    <!-- Note: options set here are overridden by parameters passed on the command line -->\r\n"
+					+"    <Domain>" + this.m_OutputConfigData.Domain + "</Domain>\r\n"
+					+"    <AdsPath>" + this.m_OutputConfigData.AdsPath + "</AdsPath>\r\n"
+					+"    <ForceJoin>" + this.m_OutputConfigData.ForceJoin + "</ForceJoin>\r\n"
+					+"    <NoJoin>" + this.m_OutputConfigData.NoJoin + "</NoJoin>\r\n"
+					+"    <NoDefault>" + this.m_OutputConfigData.NoDefault + "</NoDefault>\r\n"
+					+"    <Delete>" + this.m_OutputConfigData.Delete + "</Delete>\r\n"
+					+"    <Disable>" + this.m_OutputConfigData.Disable + "</Disable>\r\n"
+					+CR
+					+"    <!-- Credentials -->\r\n"
+					+"    <DomainAdmin>" + this.m_OutputConfigData.DomainAdmin + "</DomainAdmin>\r\n"
+					+"    <DomainPwd>" + this.m_OutputConfigData.DomainPwd + "</DomainPwd>\r\n"
+					+"    <LocalAdmin>" + this.m_OutputConfigData.LocalAdmin + "</LocalAdmin>\r\n"
+					+"    <LocalPwd>" + this.m_OutputConfigData.LocalPwd + "</LocalPwd>\r\n"
+					+"    <SetsIDHistory>" + this.m_OutputConfigData.SetsIDHistory + "</SetsIDHistory>\r\n"
+					+"    <OldDomainAdmin>" + this.m_OutputConfigData.OldDomainAdmin + "</OldDomainAdmin>\r\n"
+					+"    <OldDomainPwd>" + this.m_OutputConfigData.OldDomainPwd + "</OldDomainPwd>\r\n"
+					+"    <Key>" + this.m_OutputConfigData.Key + "</Key>\r\n"
+					+CR
+					+"    <!-- Corporate Edition Settings -->\r\n"
+					+"    <Silent>" + this.m_OutputConfigData.Silent + "</Silent>\r\n"
+					+"    <NoMigrate>" + this.m_OutputConfigData.NoMigrate + "</NoMigrate>\r\n"
+					+"    <NoReboot>" + this.m_OutputConfigData.NoReboot + "</NoReboot>\r\n"
+					+"    <RemoveAdmins>" + this.m_OutputConfigData.RemoveAdmins + "</RemoveAdmins>\r\n"
+					+"    <MachineLookupFile>" + sMachineLookup + "</MachineLookupFile>\r\n"
+					+"    <Log>" + this.m_OutputConfigData.Log + "</Log>\r\n"
+					+CR
+					+"    <!-- Script Settings -->\r\n"
+					+"    <RunAs>" + sRunas + "</RunAs>\r\n"
+					+"    <Hash>" + this.m_OutputConfigData.Hash + "</Hash>\r\n"
+					+"    <RunScriptPerUser>" + this.m_OutputConfigData.RunScriptPerUser + "</RunScriptPerUser>\r\n"
+					+CR
+					+"    <!-- Settings for migrating all profiles -->\r\n"
+					+"    <All>" + this.m_OutputConfigData.All + "</All>\r\n"
+					+"    <OldDomain>" + this.m_OutputConfigData.OldDomain + "</OldDomain>\r\n"
+					+"    <UserLookupFile>" + sUserLookup + "</UserLookupFile>\r\n"
+					+"    <Exclude>" + this.m_OutputConfigData.Exclude + "</Exclude>\r\n"
+					+CR
+					+"    <!-- Advanced Settings -->\r\n"
+					+"    <Persist>" + this.m_OutputConfigData.Persist + "</Persist>\r\n"
+					+"    <NoGUI>" + this.m_OutputConfigData.NoGUI + "</NoGUI>\r\n"
+					+"    <SkipOnExistingProfile>" + this.m_OutputConfigData.SkipOnExistingProfile + "</SkipOnExistingProfile>\r\n"
+					+"    <SkipOnDisabledAccount>" + this.m_OutputConfigData.SkipOnDisabledAccount+ "</SkipOnDisabledAccount>\r\n"
+					+"    <FailOnMachineNameNotFound>" + this.m_OutputConfigData.FailOnMachineNameNotFound + "</FailOnMachineNameNotFound>\r\n"
+					+"    <ShareProfile>" + this.m_OutputConfigData.ShareProfile + "</ShareProfile>\r\n"
+					+"    <RenameProfileFolder>" + this.m_OutputConfigData.RenameProfileFolder + "</RenameProfileFolder>\r\n"
+					+"    <ProtocolPriority>" + this.m_OutputConfigData.ProtocolPriority + "</ProtocolPriority>\r\n"
+					+"    <DC>" + this.m_OutputConfigData.DC + "</DC>\r\n"
+					+"    <CopyProfile>" + this.m_OutputConfigData.CopyProfile + "</CopyProfile>\r\n"
+					+"    <DeepScan>" + this.m_OutputConfigData.DeepScan + "</DeepScan>\r\n"
+					+CR
+					+"    <!-- Outlook Settings -->\r\n"
+					+"    <MigrateExchServer>" + this.m_OutputConfigData.MigrateExchServer + "</MigrateExchServer>\r\n"
+					+"    <MigrateExchCachedMode>" + this.m_OutputConfigData.MigrateExchCachedMode + "</MigrateExchCachedMode>\r\n"
+					+"    <MigrateExchModify>" + this.m_OutputConfigData.MigrateExchModify + "</MigrateExchModify>\r\n"
+					+"    <MigrateExchPromptForProfile>" + this.m_OutputConfigData.MigrateExchPromptForProfile + "</MigrateExchPromptForProfile>\r\n"
+					+CR
+					+"    <!-- VPN Settings -->\r\n"
+					+"    <VPN>" + this.m_OutputConfigData.VPN + "</VPN>\r\n"
+					+"    <DefaultUserPwd>" + this.m_OutputConfigData.DefaultUserPwd + "</DefaultUserPwd>\r\n"
+					+"  </Parameters>\r\n"
+					+CR;
 
-			if(CreateScript.Checked == true)
-			{
-				sContents = sContents
-				+"  <!-- Script Settings - do not edit -->\r\n"
-				+"  <ScriptLocation>" + this.Script.Text + "</ScriptLocation>\r\n"
-				+CR;
+				if(CreateScript.Checked == true)
+				{
+					sContents = sContents
+					+"  <!-- Script Settings - do not edit -->\r\n"
+					+"  <ScriptLocation>" + this.Script.Text + "</ScriptLocation>\r\n"
+					+CR;
+				}
+				sContents = sContents 
+					+"  <!-- Licensing Information -->\r\n"
+					+"  <licensing>"+this.m_OutputConfigData.Licensing+"</licensing>\r\n"
+					+"</RendaTorUserProfileWizard>\r\n";
+				writer.Write(sContents);
+				writer.Close();
+				bSuccess =  true;
+				return bSuccess;
 			}
-			sContents = sContents 
-				+"  <!-- Licensing Information -->\r\n"
-				+"  <licensing>"+this.m_OutputConfigData.Licensing+"</licensing>\r\n"
-				+"</RendaTorUserProfileWizard>\r\n";
-			writer.Write(sContents);
-			writer.Close();
-			bSuccess =  true;
-			return bSuccess;
+			catch(System.Exception ex)
+			{
+				MessageBox.Show( "An error occured writing the config file.\n\n" + ex.Message, sAppTitle, MessageBoxButtons.OK, MessageBoxIcon.Error );
+				return false;
+			}
 		}
 
 		private void BrowseConfigPath_Click(object sender, System.EventArgs e)
@@ -3492,7 +3500,7 @@ namespace Wizard1
 		this.m_OutputConfigData.DomainAdmin = this.DomainAdmin.Text;
 		if( -1 != m_OutputConfigData.DomainAdmin.IndexOf("."))
 		{
-			this.m_OutputConfigData.DomainAdmin.ToUpper();
+			this.m_OutputConfigData.DomainAdmin = this.m_OutputConfigData.DomainAdmin.ToUpper();
 		}
 		if(this.radioButtonEditConfigFile.Checked == true && m_ConfigData.DomainPwd != "")
 		{

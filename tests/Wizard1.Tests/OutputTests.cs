@@ -104,6 +104,24 @@ namespace Wizard1.Tests
 		}
 
 		[Fact]
+		public void ConfigThatCannotBeWrittenIsReportedOnTheFinishPage()
+		{
+			string folder = Driver.NewFolder();
+			Driver.Run(delegate (Driver d)
+			{
+				Kit.NewConfig(d, folder);
+				d.Check("CreateScript", false);
+				Kit.NextTo(d, "wizardPage6");
+				Directory.Delete(folder);
+				d.Answer("An error occured writing the config file.", "OK");
+				d.Next();
+				Assert.Contains(d.Messages, m => m.StartsWith("An error occured writing the config file."));
+				Assert.Equal("An error occured while the config file was being written.", d.Get<Label>("label4").Text);
+				Assert.False(d.Get<Button>("buttonCreateExe").Visible);
+			});
+		}
+
+		[Fact]
 		public void WithoutProfwizExeTheUserIsToldAndStaysOnThePage()
 		{
 			string exe = Path.Combine(Path.GetDirectoryName(typeof(ScriptWizardHelper).Assembly.Location), "Profwiz.exe");
