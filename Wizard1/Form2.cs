@@ -2422,7 +2422,7 @@ namespace Wizard1
 			node = xmlDoc.GetElementsByTagName("ProtocolPriority")[0];
 			if(node != null)
 			{
-				this.m_ConfigData.ProtocolPriority = node.InnerText;;
+				this.m_ConfigData.ProtocolPriority = node.InnerText;
 			}
 			else
 			{
@@ -3357,7 +3357,6 @@ namespace Wizard1
 					System.IO.File.Move(ConfigPath.Text, sMoveConfigPath);
 				}
 
-				bool bSuccess = false;
 				System.IO.StreamWriter writer = new System.IO.StreamWriter(sOutputConfigPath);
 			
 				string sContents = "<?xml version=\"1.0\" encoding=\"UTF-8\" standalone=\"yes\"?>\r\n"
@@ -3440,8 +3439,7 @@ namespace Wizard1
 					+"</RendaTorUserProfileWizard>\r\n";
 				writer.Write(sContents);
 				writer.Close();
-				bSuccess =  true;
-				return bSuccess;
+				return true;
 			}
 			catch(System.Exception ex)
 			{
